@@ -51,7 +51,8 @@ namespace Wpf_Client
                             string msg = "block #" + (++count).ToString() + " of size " + bytesRead + " bytes";
                             // Inserting at index 0 keeps the newest block at the top of the list.
                             listBox1.Items.Insert(0, msg);
-                            service.WriteBlock(buffer);
+                            if (!service.WriteBlock(buffer))
+                                throw new IOException("The service refused block #" + count + ".");
                             // Recomputed from the stream after each read, so the loop ends when
                             // Position reaches Length; a read that returns 0 before then would
                             // leave this unchanged and loop forever.
@@ -61,10 +62,19 @@ namespace Wpf_Client
                         inputStream.Close();
                         service.CloseFile();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         if (inputStream != null)
                             inputStream.Close();
+                        try
+                        {
+                            service.CloseFile();
+                        }
+                        catch (Exception)
+                        {
+                            // The service itself has failed, so the remote file can't be closed either.
+                        }
+                        MessageBox.Show("Sending " + fileName + " failed: " + ex.Message);
                         return;
                     }
                 }
