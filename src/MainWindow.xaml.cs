@@ -39,13 +39,13 @@ namespace Wpf_Client
                         // Casting Length to int limits files to int.MaxValue bytes; larger lengths
                         // overflow.
                         inputStream = System.IO.File.Open(inputFilePath, FileMode.Open, FileAccess.Read);
-                        int bytesInStream = (int)(inputStream.Length - inputStream.Position); ;
+                        int bytesInStream = (int)(inputStream.Length - inputStream.Position);
                         const int chunkSize = 512;
                         while (bytesInStream != 0)
                         {
                             // Every block is 512 bytes except the last. A 1300-byte file sends
                             // 512, 512, then 276.
-                            int numBytesToRead = (int)Math.Min(chunkSize, bytesInStream);
+                            int numBytesToRead = Math.Min(chunkSize, bytesInStream);
                             System.Byte[] buffer = new System.Byte[numBytesToRead];
                             bytesRead = inputStream.Read(buffer, 0, buffer.Length);
                             string msg = "block #" + (++count).ToString() + " of size " + bytesRead + " bytes";
